@@ -1,13 +1,13 @@
 using UnityEngine;
 
 public class Distance : MonoBehaviour {
-	public float hyjer = 2.0F;
+	public float cullDistance = 2.0F;
 	public virtual void Start () {
-		float[] tab = new float[32];
+		float[] distances = new float[32];
 		// Only layer 15 is culled early; zeros keep the far plane.
-		tab[15] = hyjer;
+		distances[15] = cullDistance;
 		Camera.main.layerCullSpherical = true;
-		this.camera.layerCullDistances = tab;
+		this.camera.layerCullDistances = distances;
 	}
 
 	public virtual void Main () {
