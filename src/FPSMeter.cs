@@ -21,7 +21,7 @@ public class FPSMeter : MonoBehaviour {
 		accum = accum + (Time.timeScale / Time.deltaTime);
 		frames = frames + 1;
 		if (!(timeleft > 0)) {
-			this.guiText.text = "" + (accum / frames).ToString("f2");
+			this.guiText.text = (accum / frames).ToString("f2");
 			timeleft = updateInterval;
 			accum = 0F;
 			frames = 0;
