@@ -6,10 +6,10 @@ using Xunit;
 // The engine's state is static: one test at a time
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-public class JobTests
+public class ScriptTests
 {
 	[Fact]
-	public void DistanceCullsLayer15AtHyjerSpherically ()
+	public void DistanceCullsLayer15AtCullDistanceSpherically ()
 	{
 		Example.Scene(false);
 		Assert.Equal(2F, Camera.main.layerCullDistances[15]);
